@@ -1,0 +1,123 @@
+namespace SafetyCRC
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Runtime.InteropServices;
+    using System.Xml;
+    using System.Xml.Serialization;
+
+    /// <summary>
+    /// Two independent paths: Deserialize builds an object tree, while the query methods read
+    /// xmlDoc, which nothing here assigns, so they return empty lists until it is set.
+    /// </summary>
+    internal class CRCXMLFile
+    {
+        private XmlDocument xmlDoc;
+
+        public CRCXMLFile()
+        {
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool LoadXML(string xmlFileName)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Returns null when the file is missing, no name is given, or the XML does not match the
+        /// CRCDescription shape; any other exception propagates.
+        /// </summary>
+        public CRCDescription Deserialize(string xmlFileName)
+        {
+            XmlReader reader;
+            CRCDescription result = null;
+            try
+            {
+                XmlSerializer xmlSerializer = new XmlSerializer(typeof(CRCDescription));
+                // The reader is closed only on success; if deserialization throws, it stays open
+                // until collected.
+                reader = XmlReader.Create(xmlFileName);
+                result = (CRCDescription)xmlSerializer.Deserialize(reader);
+                reader.Close();
+            }
+            catch (System.IO.FileNotFoundException e)
+            {
+                // when CRC file has not found.
+            }
+            catch (ArgumentNullException e)
+            {
+                // when no file name is given.
+            }
+            catch (InvalidOperationException e)
+            {
+                // when an error occured during deserialization.
+            }
+
+            return result;
+        }
+
+        public List<string> GetCRCList()
+        {
+            List<string> crcList = new List<string>();
+            // Without a loaded document every query yields an empty list instead of throwing.
+            if (xmlDoc == null)
+            {
+                return crcList;
+            }
+
+            // Each crc element must have a name child, otherwise node["name"] is null and
+            // InnerText throws.
+            foreach (XmlNode node in xmlDoc.DocumentElement.SelectNodes("//crcdescription/crc"))
+            {
+                string s = node["name"].InnerText;
+                crcList.Add(s);
+            }
+
+            return crcList;
+        }
+
+        public List<string> GetObjectList(string crc)
+        {
+            List<string> objList = new List<string>();
+            if (xmlDoc == null)
+            {
+                return objList;
+            }
+
+            // The name is spliced into the XPath between double quotes, so a crc name containing a
+            // double quote breaks the expression.
+            var query = string.Concat("//crcdescription/crc[name=\"", crc);
+            // Only objects directly under objectlist are matched; objects under a nested mapping
+            // list or a single crc/object are not listed.
+            foreach (XmlNode node in xmlDoc.DocumentElement.SelectNodes(string.Concat(query, "\"]/objectlist/object")))
+            {
+                string n = node["name"].InnerText;
+                objList.Add(n);
+            }
+
+            return objList;
+        }
+
+        public List<CRCObject> GetObjects(string crc)
+        {
+            List<CRCObject> objects = new List<CRCObject>();
+            if (xmlDoc == null)
+            {
+                return objects;
+            }
+
+            var query = string.Concat("//crcdescription/crc[name=\"", crc);
+            foreach (XmlNode node in xmlDoc.DocumentElement.SelectNodes(string.Concat(query, "\"]/objectlist/object")))
+            {
+                var crcObject = new CRCObject();
+                crcObject.name = node["name"].InnerText;
+                // Each object must carry a description child, otherwise this throws.
+                crcObject.description = node["description"].InnerText;
+                objects.Add(crcObject);
+            }
+
+            return objects;
+        }
+    }
+}
