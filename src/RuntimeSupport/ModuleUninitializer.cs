@@ -3,6 +3,7 @@ namespace RuntimeSupport
     using System;
     using System.Collections;
     using System.Runtime.CompilerServices;
+    using System.Runtime.ConstrainedExecution;
     using System.Security;
     using System.Threading;
 

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace SafetyCRC
@@ -105,6 +106,7 @@ namespace SafetyCRC
                 {
                     // Hidden objects get no row at all, so row numbers count visible objects only.
                     tlpObjects.RowCount+=1;
+                    tlpObjects.RowStyles.Add(new RowStyle(SizeType.AutoSize));
 
                     Label label1 = new Label();
                     label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -154,6 +156,7 @@ namespace SafetyCRC
 
             // Empty label in a final row spanning all three columns.
             tlpObjects.RowCount += 1;
+            tlpObjects.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             Label labelSpacer = new Label();
             labelSpacer.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             labelSpacer.AutoSize = true;
@@ -200,6 +203,7 @@ namespace SafetyCRC
 
                             // Only left-half entries add rows; right-half entries reuse them.
                             tlpMappings.RowCount+=1;
+                            tlpMappings.RowStyles.Add(new RowStyle(SizeType.AutoSize));
                         }
                         else
                         {
@@ -245,6 +249,7 @@ namespace SafetyCRC
                 }
 
                 tlpMappings.RowCount+=1;
+                tlpMappings.RowStyles.Add(new RowStyle(SizeType.AutoSize));
                 var labelIndices = new Label();
                 labelIndices.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                 labelIndices.AutoSize = true;
@@ -265,6 +270,75 @@ namespace SafetyCRC
         private void CopyValueToClipboard(object sender, System.EventArgs e)
         {
             Module1.PasteTextToClipboard(((Label)((Control)sender).Tag).Text);
+        }
+
+        /// <summary>
+        /// Takes the edit into the object in the control's Tag, then computes the CRC afresh over
+        /// the object list and the mapping, hidden objects included.
+        /// </summary>
+        private void EvaluatePanel(object sender, EventArgs e)
+        {
+            var crcObject = (CRCObject)((Control)sender).Tag;
+            if(sender is CheckBox)
+            {
+                crcObject.selected = ((CheckBox)sender).Checked;
+            }
+            else
+            {
+                crcObject.value = ((Control)sender).Text;
+            }
+
+            try
+            {
+                var crcCalc = new CRCCalc((ushort)ParseNumber(crc.startValue), (ushort)ParseNumber(crc.polynom));
+                AddObjects(crcCalc, crc.objectList.crcObjects);
+                if(crc.objectList.mapping != null)
+                {
+                    AddObjects(crcCalc, crc.objectList.mapping.crcObjects);
+                }
+
+                labResultHex.Text = string.Format("0x{0:X4}", crcCalc.GetCRC16());
+                labResultDecimal.Text = crcCalc.GetCRC16().ToString();
+            }
+            catch(Exception ex) when (ex is FormatException || ex is OverflowException)
+            {
+                // Runs on every keystroke, so a number that cannot be read yet shows an error.
+                labResultHex.Text = "Fehler";
+                labResultDecimal.Text = "Fehler";
+            }
+        }
+
+        /// <summary>
+        /// An optional object counts only while selected: its sub-index as one byte unless
+        /// skipSubIndex, then the lowest length bytes of its value.
+        /// </summary>
+        private static void AddObjects(CRCCalc crcCalc, CRCObject[] crcObjects)
+        {
+            foreach(var crcObject in crcObjects)
+            {
+                if(crcObject.optional == false || crcObject.selected == true)
+                {
+                    if(crcObject.skipSubIndex == false)
+                    {
+                        crcCalc.AddCRC16((byte)ParseNumber(crcObject.subIndex));
+                    }
+
+                    crcCalc.AddCRC16(ParseNumber(crcObject.value), (uint)ParseNumber(crcObject.length));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Hex with a 0x prefix, else decimal.
+        /// </summary>
+        private static ulong ParseNumber(string text)
+        {
+            if(text.StartsWith("0x"))
+            {
+                return ulong.Parse(text.Substring(2), NumberStyles.HexNumber);
+            }
+
+            return ulong.Parse(text);
         }
 
         private void InitializeComponent()
