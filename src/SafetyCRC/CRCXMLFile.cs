@@ -8,7 +8,7 @@ namespace SafetyCRC
 
     /// <summary>
     /// Two independent paths: Deserialize builds an object tree, while the query methods read
-    /// xmlDoc, which nothing here assigns, so they return empty lists until it is set.
+    /// xmlDoc, which LoadXML sets, so they return empty lists until a file has loaded.
     /// </summary>
     internal class CRCXMLFile
     {
@@ -21,6 +21,18 @@ namespace SafetyCRC
         [return: MarshalAs(UnmanagedType.U1)]
         public bool LoadXML(string xmlFileName)
         {
+            var document = new XmlDocument();
+            try
+            {
+                document.Load(xmlFileName);
+            }
+            catch (Exception e) when (e is System.IO.FileNotFoundException || e is ArgumentNullException || e is XmlException)
+            {
+                // when the file is missing, no file name is given or the XML is not well-formed.
+                return false;
+            }
+
+            xmlDoc = document;
             return true;
         }
 
