@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -58,6 +59,9 @@ namespace SafetyCRC.Tests
                 Assert.Equal("o", ((CRCObject)rows.Controls.OfType<CheckBox>().Single().Tag).name);
                 Assert.True(Walk.Named<GroupBox>(panel, "gbObjects").Visible);
                 Assert.False(Walk.Named<GroupBox>(panel, "gbObjectMapping").Visible);
+                // The rows stay in sight above the result group.
+                var lastRow = Walk.Edit<TextBox>(panel, "o");
+                Assert.True(lastRow.PointToScreen(new Point(0, lastRow.Height)).Y < Walk.Named<GroupBox>(panel, "gbResult").PointToScreen(Point.Empty).Y);
             }
         }
 
