@@ -26,9 +26,10 @@ namespace SafetyCRC
             {
                 document.Load(xmlFileName);
             }
-            catch (Exception e) when (e is System.IO.FileNotFoundException || e is ArgumentNullException || e is XmlException)
+            catch (Exception e) when (e is System.IO.FileNotFoundException || e is System.IO.DirectoryNotFoundException || e is ArgumentNullException || e is XmlException)
             {
-                // when the file is missing, no file name is given or the XML is not well-formed.
+                // when the file or its folder is missing, no file name is given or the XML is not
+                // well-formed.
                 return false;
             }
 
@@ -56,6 +57,10 @@ namespace SafetyCRC
             catch (System.IO.FileNotFoundException e)
             {
                 // when CRC file has not found.
+            }
+            catch (System.IO.DirectoryNotFoundException e)
+            {
+                // when the folder of the CRC file is missing.
             }
             catch (ArgumentNullException e)
             {

@@ -18,7 +18,7 @@ namespace SafetyCRC.Tests
         [Fact]
         public void AFileThatDoesNotLoadLeavesTheQueriesEmpty()
         {
-            foreach (var name in new[] { Walk.DataFile("Missing.xml"), null, Walk.DataFile("../SafetyCRC.pdb") })
+            foreach (var name in new[] { Walk.DataFile("Missing.xml"), Walk.DataFile("Missing/Default.xml"), null, Walk.DataFile("../SafetyCRC.pdb") })
             {
                 var file = new CRCXMLFile();
                 Assert.False(file.LoadXML(name));

@@ -40,6 +40,7 @@ namespace SafetyCRC.Tests
             }
 
             Assert.Null(new CRCXMLFile().Deserialize(Walk.DataFile("Missing.xml")));
+            Assert.Null(new CRCXMLFile().Deserialize(Walk.DataFile("Missing/Default.xml")));
             Assert.Null(new CRCXMLFile().Deserialize(Walk.DataFile("../SafetyCRC.exe.config")));
         }
 
