@@ -297,8 +297,9 @@ namespace SafetyCRC
                     AddObjects(crcCalc, crc.objectList.mapping.crcObjects);
                 }
 
-                labResultHex.Text = string.Format("0x{0:X4}", crcCalc.GetCRC16());
-                labResultDecimal.Text = crcCalc.GetCRC16().ToString();
+                var result = crcCalc.GetCRC16();
+                labResultHex.Text = string.Format("0x{0:X4}", result);
+                labResultDecimal.Text = result.ToString();
             }
             catch(Exception ex) when (ex is FormatException || ex is OverflowException)
             {
