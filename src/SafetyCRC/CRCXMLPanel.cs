@@ -195,20 +195,22 @@ namespace SafetyCRC
                     {
                         // Entries are split into two side-by-side columns by their index in the
                         // full array, hidden ones included. With 7 entries, indices 0-3 go left to
-                        // rows 0-3, and indices 4, 5, 6 go right to rows 1, 2, 3.
+                        // rows 0-3, and indices 4, 5, 6 go right to rows 1, 2, 3; with 8, indices
+                        // 4-7 go right to rows 1-4.
                         if(i < (items + 1) / 2)
                         {
                             colOffset = 0;
                             row = i;
 
-                            // Only left-half entries add rows; right-half entries reuse them.
+                            // Only left-half entries add rows; right-half entries reuse them and the
+                            // row that RowCount starts with.
                             tlpMappings.RowCount+=1;
                             tlpMappings.RowStyles.Add(new RowStyle(SizeType.AutoSize));
                         }
                         else
                         {
                             colOffset = 3;
-                            row = (i - 1) % ((items-1)/2) + 1;
+                            row = i - (items + 1) / 2 + 1;
                         }
 
                         Label label2 = new Label();
@@ -254,7 +256,7 @@ namespace SafetyCRC
                 labelIndices.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                 labelIndices.AutoSize = true;
                 labelIndices.Dock = System.Windows.Forms.DockStyle.Fill;
-                tlpMappings.Controls.Add(labelIndices, 0, tlpMappings.RowCount);
+                tlpMappings.Controls.Add(labelIndices, 0, tlpMappings.RowCount - 1);
                 tlpMappings.SetColumnSpan(labelIndices, 6);
             }
 

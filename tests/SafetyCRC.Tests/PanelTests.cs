@@ -66,6 +66,23 @@ namespace SafetyCRC.Tests
         }
 
         [Fact]
+        public void AnEvenMappingGivesEachEntryItsOwnCell()
+        {
+            var expected = new[] { new[] { "m0 2,0", "m1 5,1" }, new[] { "m0 2,0", "m1 2,1", "m2 5,1", "m3 5,2" } };
+            foreach (var cells in expected)
+            {
+                var crc = SmallCRC();
+                crc.objectList.mapping = new CRCObjectList
+                {
+                    name = "Mapping",
+                    crcObjects = Enumerable.Range(0, cells.Length).Select(i => new CRCObject { name = "m" + i, subIndex = "0", length = "1", value = "1" }).ToArray(),
+                };
+                var table = Walk.Named<TableLayoutPanel>(Walk.Panel(crc), "tlpMappings");
+                Assert.Equal(cells, table.Controls.OfType<TextBox>().Select(t => ((CRCObject)t.Tag).name + " " + table.GetCellPosition(t).Column + "," + table.GetCellPosition(t).Row).ToArray());
+            }
+        }
+
+        [Fact]
         public void EditingTheSRDOTabGivesItsSignature()
         {
             var panel = Walk.DefaultPanel();
