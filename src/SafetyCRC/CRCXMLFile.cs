@@ -43,16 +43,13 @@ namespace SafetyCRC
         /// </summary>
         public CRCDescription Deserialize(string xmlFileName)
         {
-            XmlReader reader;
+            XmlReader reader = null;
             CRCDescription result = null;
             try
             {
                 XmlSerializer xmlSerializer = new XmlSerializer(typeof(CRCDescription));
-                // The reader is closed only on success; if deserialization throws, it stays open
-                // until collected.
                 reader = XmlReader.Create(xmlFileName);
                 result = (CRCDescription)xmlSerializer.Deserialize(reader);
-                reader.Close();
             }
             catch (System.IO.FileNotFoundException e)
             {
@@ -69,6 +66,10 @@ namespace SafetyCRC
             catch (InvalidOperationException e)
             {
                 // when an error occured during deserialization.
+            }
+            finally
+            {
+                reader?.Close();
             }
 
             return result;

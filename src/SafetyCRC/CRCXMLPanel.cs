@@ -30,7 +30,7 @@ namespace SafetyCRC
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.CheckBox checkBox1;
         private System.Windows.Forms.TextBox textBox1;
-        private System.ComponentModel.Container components = null;
+        private System.ComponentModel.Container components = new System.ComponentModel.Container();
 
         /// <summary>
         /// Wraps a CRC object in an editable form. CreatePanel must be called before the panel
@@ -89,15 +89,18 @@ namespace SafetyCRC
             // the text boxes.
             tlpObjects.Padding = new Padding(0, 0, SystemInformation.VerticalScrollBarWidth, 0);
             // Drops the designer's placeholder row; rows are rebuilt from crc.objectList, so
-            // calling this again replaces rather than appends.
+            // calling this again replaces rather than appends. The removed controls are disposed.
+            var removedObjects = new Control[tlpObjects.Controls.Count];
+            tlpObjects.Controls.CopyTo(removedObjects, 0);
             tlpObjects.Controls.Clear();
+            Array.ForEach(removedObjects, control => control.Dispose());
             tlpObjects.RowCount = 0;
             tlpObjects.RowStyles.Clear();
             tlpObjects.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             gbObjects.Text = crc.objectList.name;
 
             ToolTip toolTipObjects1;
-            toolTipObjects1 = new ToolTip();
+            toolTipObjects1 = new ToolTip(components);
             toolTipObjects1.SetToolTip(gbObjects, crc.objectList.description);
 
             foreach(var crcObject in crc.objectList.crcObjects)
@@ -114,7 +117,7 @@ namespace SafetyCRC
                     label1.Dock = System.Windows.Forms.DockStyle.Fill;
 
                     ToolTip toolTip1;
-                    toolTip1 = new ToolTip();
+                    toolTip1 = new ToolTip(components);
                     toolTip1.SetToolTip(label1, crcObject.description);
 
                     label1.Text = crcObject.name;
@@ -172,14 +175,17 @@ namespace SafetyCRC
             else
             {
                 tlpMappings.Padding = new Padding(0, 0, SystemInformation.VerticalScrollBarWidth, 0);
+                var removedMappings = new Control[tlpMappings.Controls.Count];
+                tlpMappings.Controls.CopyTo(removedMappings, 0);
                 tlpMappings.Controls.Clear();
+                Array.ForEach(removedMappings, control => control.Dispose());
                 tlpMappings.RowCount = 1;
                 tlpMappings.RowStyles.Clear();
                 tlpMappings.RowStyles.Add(new RowStyle(SizeType.AutoSize));
                 gbObjectMapping.Text = crc.objectList.mapping.name;
 
                 ToolTip toolTipObjects2;
-                toolTipObjects2 = new ToolTip();
+                toolTipObjects2 = new ToolTip(components);
                 toolTipObjects2.SetToolTip(gbObjectMapping, crc.objectList.mapping.description);
 
                 int row;
@@ -218,7 +224,7 @@ namespace SafetyCRC
                         label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
                         label2.Dock = System.Windows.Forms.DockStyle.Fill;
                         ToolTip toolTip2;
-                        toolTip2 = new ToolTip();
+                        toolTip2 = new ToolTip(components);
                         toolTip2.SetToolTip(label2, crcObject.description);
                         label2.Text = crcObject.name;
 
@@ -262,7 +268,7 @@ namespace SafetyCRC
 
             gbResult.Text = crc.@object.name;
             ToolTip toolTipResult;
-            toolTipResult = new ToolTip();
+            toolTipResult = new ToolTip(components);
             toolTipResult.SetToolTip(gbResult, crc.@object.description);
         }
 

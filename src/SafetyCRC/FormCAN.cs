@@ -186,7 +186,10 @@ namespace SafetyCRC
 
         private void überToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new About().ShowDialog();
+            using (About about = new About())
+            {
+                about.ShowDialog();
+            }
         }
 
         private void miFileLoad_Click(object sender, EventArgs e)
