@@ -54,30 +54,30 @@ namespace SafetyCRC
         /// Always feeds all eight bytes, low byte first, e.g. 0x0102 adds 0x02, 0x01, then six zero
         /// bytes.
         /// </summary>
-        public void AddCRC16(ulong usInt)
+        public void AddCRC16(ulong ulLong)
         {
-            this.AddCRC16((byte)(usInt >> 0));
-            this.AddCRC16((byte)(usInt >> 8));
-            this.AddCRC16((byte)(usInt >> 0x10));
-            this.AddCRC16((byte)(usInt >> 0x18));
-            this.AddCRC16((byte)(usInt >> 0x20));
-            this.AddCRC16((byte)(usInt >> 0x28));
-            this.AddCRC16((byte)(usInt >> 0x30));
-            this.AddCRC16((byte)(usInt >> 0x38));
+            this.AddCRC16((byte)(ulLong >> 0));
+            this.AddCRC16((byte)(ulLong >> 8));
+            this.AddCRC16((byte)(ulLong >> 0x10));
+            this.AddCRC16((byte)(ulLong >> 0x18));
+            this.AddCRC16((byte)(ulLong >> 0x20));
+            this.AddCRC16((byte)(ulLong >> 0x28));
+            this.AddCRC16((byte)(ulLong >> 0x30));
+            this.AddCRC16((byte)(ulLong >> 0x38));
         }
 
-        public void AddCRC16(uint ucInt)
+        public void AddCRC16(uint uiInt)
         {
-            this.AddCRC16((byte)(ucInt >> 0));
-            this.AddCRC16((byte)(ucInt >> 8));
-            this.AddCRC16((byte)(ucInt >> 0x10));
-            this.AddCRC16((byte)(ucInt >> 0x18));
+            this.AddCRC16((byte)(uiInt >> 0));
+            this.AddCRC16((byte)(uiInt >> 8));
+            this.AddCRC16((byte)(uiInt >> 0x10));
+            this.AddCRC16((byte)(uiInt >> 0x18));
         }
 
-        public void AddCRC16(ushort ucShort)
+        public void AddCRC16(ushort usShort)
         {
-            this.AddCRC16((byte)(ucShort >> 0));
-            this.AddCRC16((byte)(ucShort >> 8));
+            this.AddCRC16((byte)(usShort >> 0));
+            this.AddCRC16((byte)(usShort >> 8));
         }
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace SafetyCRC
             uint numLoops = 0x08;
             do
             {
-                if ((sbyte)((curCrc >> 0x0f) & 0x01) != (sbyte)((ucByte >> 7) & 0x01))
+                if (((curCrc >> 0x0f) & 0x01) != ((ucByte >> 7) & 0x01))
                 {
                     curCrc = (ushort)(this.usPolynom ^ (curCrc << 1));
                 }
