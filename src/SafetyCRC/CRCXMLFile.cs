@@ -2,7 +2,6 @@ namespace SafetyCRC
 {
     using System;
     using System.Collections.Generic;
-    using System.Runtime.InteropServices;
     using System.Xml;
     using System.Xml.Serialization;
 
@@ -14,11 +13,6 @@ namespace SafetyCRC
     {
         private XmlDocument xmlDoc;
 
-        public CRCXMLFile()
-        {
-        }
-
-        [return: MarshalAs(UnmanagedType.U1)]
         public bool LoadXML(string xmlFileName)
         {
             var document = new XmlDocument();
@@ -51,19 +45,19 @@ namespace SafetyCRC
                 reader = XmlReader.Create(xmlFileName);
                 result = (CRCDescription)xmlSerializer.Deserialize(reader);
             }
-            catch (System.IO.FileNotFoundException e)
+            catch (System.IO.FileNotFoundException)
             {
-                // when CRC file has not found.
+                // when the CRC file is not found.
             }
-            catch (System.IO.DirectoryNotFoundException e)
+            catch (System.IO.DirectoryNotFoundException)
             {
                 // when the folder of the CRC file is missing.
             }
-            catch (ArgumentNullException e)
+            catch (ArgumentNullException)
             {
                 // when no file name is given.
             }
-            catch (InvalidOperationException e)
+            catch (InvalidOperationException)
             {
                 // when an error occured during deserialization.
             }
@@ -88,8 +82,7 @@ namespace SafetyCRC
             // InnerText throws.
             foreach (XmlNode node in xmlDoc.DocumentElement.SelectNodes("//crcdescription/crc"))
             {
-                string s = node["name"].InnerText;
-                crcList.Add(s);
+                crcList.Add(node["name"].InnerText);
             }
 
             return crcList;
@@ -110,8 +103,7 @@ namespace SafetyCRC
             // list or a single crc/object are not listed.
             foreach (XmlNode node in xmlDoc.DocumentElement.SelectNodes(string.Concat(query, "\"]/objectlist/object")))
             {
-                string n = node["name"].InnerText;
-                objList.Add(n);
+                objList.Add(node["name"].InnerText);
             }
 
             return objList;
