@@ -24,19 +24,17 @@ namespace SafetyCRC
         /// </summary>
         public CRCObject()
         {
-            string s = string.Empty;
-            string zero = "0";
-            this.name = s;
-            this.description = s;
-            this.index = zero;
-            this.subIndex = zero;
-            this.length = zero;
+            this.name = string.Empty;
+            this.description = string.Empty;
+            this.index = "0";
+            this.subIndex = "0";
+            this.length = "0";
             this.optional = false;
             this.selected = false;
             this.hidden = false;
             this.skipSubIndex = false;
-            this.value = zero;
-            this.defaultValue = zero;
+            this.value = "0";
+            this.defaultValue = "0";
         }
     }
 }
