@@ -29,17 +29,17 @@ namespace SafetyCRC
             this.InitializeComponent();
             // The default definition loads during construction, so a failure shows its message box
             // before the form is visible.
-            this.ReadXML(@"Data\Default.xml");
+            this.ReadXML(DEFAULT_CRC_XML);
         }
 
         public void OpenXMLFile()
         {
-            OpenFileDialog dialog1 = new OpenFileDialog();
-            dialog1.Filter = "CRC Definition (*.xml)|*.xml";
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Filter = "CRC Definition (*.xml)|*.xml";
             // Cancelling the dialog leaves the current tabs and definition unchanged.
-            if (dialog1.ShowDialog() == DialogResult.OK)
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
-                string fileName = dialog1.FileName;
+                string fileName = dialog.FileName;
                 if (!string.IsNullOrEmpty(fileName))
                 {
                     this.ReadXML(fileName);
@@ -78,8 +78,7 @@ namespace SafetyCRC
             // An empty or null name does nothing, not even an error message.
             if (!string.IsNullOrEmpty(fileName))
             {
-                CRCDescription description1 = new CRCXMLFile().Deserialize(fileName);
-                this.crcDescription = description1;
+                this.crcDescription = new CRCXMLFile().Deserialize(fileName);
                 // On a failed load the old tabs stay, even though crcDescription is now null.
                 if (this.crcDescription == null)
                 {
@@ -87,20 +86,17 @@ namespace SafetyCRC
                 }
                 else
                 {
-                    CRC[] nodeArray1;
-                    int num1;
                     // The tabs are cleared only after a successful load. This also removes the
                     // designer's "Dummy Tab 1".
                     this.tabXMLCrc.TabPages.Clear();
                     // One tab per CRC entry, in file order, titled with its name.
-                    for (nodeArray1 = this.crcDescription.crc, num1 = 0; num1 < nodeArray1.Length; num1++)
+                    foreach (CRC crc in this.crcDescription.crc)
                     {
-                        CRC node1 = nodeArray1[num1];
-                        TabPage page1 = new TabPage(node1.name);
-                        CRCXMLPanel panel1 = new CRCXMLPanel(node1);
-                        panel1.CreatePanel();
-                        page1.Controls.Add(panel1);
-                        this.tabXMLCrc.TabPages.Add(page1);
+                        TabPage page = new TabPage(crc.name);
+                        CRCXMLPanel panel = new CRCXMLPanel(crc);
+                        panel.CreatePanel();
+                        page.Controls.Add(panel);
+                        this.tabXMLCrc.TabPages.Add(page);
                     }
                 }
             }
