@@ -184,14 +184,13 @@ namespace SafetyCRC
                 tlpMappings.RowStyles.Add(new RowStyle(SizeType.AutoSize));
                 gbObjectMapping.Text = crc.objectList.mapping.name;
 
-                ToolTip toolTipObjects2;
-                toolTipObjects2 = new ToolTip(components);
-                toolTipObjects2.SetToolTip(gbObjectMapping, crc.objectList.mapping.description);
+                ToolTip toolTipMappings;
+                toolTipMappings = new ToolTip(components);
+                toolTipMappings.SetToolTip(gbObjectMapping, crc.objectList.mapping.description);
 
                 int row;
                 int colOffset;
                 var items = crc.objectList.mapping.crcObjects.Length;
-                int half = items / 2;
 
                 for(int i = 0; i < crc.objectList.mapping.crcObjects.Length; ++i)
                 {
@@ -258,12 +257,12 @@ namespace SafetyCRC
 
                 tlpMappings.RowCount+=1;
                 tlpMappings.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-                var labelIndices = new Label();
-                labelIndices.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-                labelIndices.AutoSize = true;
-                labelIndices.Dock = System.Windows.Forms.DockStyle.Fill;
-                tlpMappings.Controls.Add(labelIndices, 0, tlpMappings.RowCount - 1);
-                tlpMappings.SetColumnSpan(labelIndices, 6);
+                var labelMappingSpacer = new Label();
+                labelMappingSpacer.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                labelMappingSpacer.AutoSize = true;
+                labelMappingSpacer.Dock = System.Windows.Forms.DockStyle.Fill;
+                tlpMappings.Controls.Add(labelMappingSpacer, 0, tlpMappings.RowCount - 1);
+                tlpMappings.SetColumnSpan(labelMappingSpacer, 6);
             }
 
             gbResult.Text = crc.@object.name;
