@@ -26,9 +26,9 @@ namespace RuntimeSupport
         private ModuleUninitializer()
         {
             // The same handler is hooked to both events, so cleanup runs whichever one is raised.
-            EventHandler handler1 = new EventHandler(this.SingletonDomainUnload);
-            AppDomain.CurrentDomain.DomainUnload += handler1;
-            AppDomain.CurrentDomain.ProcessExit += handler1;
+            EventHandler handler = new EventHandler(this.SingletonDomainUnload);
+            AppDomain.CurrentDomain.DomainUnload += handler;
+            AppDomain.CurrentDomain.ProcessExit += handler;
         }
 
         [PrePrepareMethod, SecurityCritical]
@@ -42,22 +42,22 @@ namespace RuntimeSupport
                 // This takes the same lock as AddHandler, so no handler can be pushed while the
                 // list is running.
                 Monitor.Enter(@lock, ref lockTaken);
-                IEnumerator enumerator1 = this.GetEnumerator();
+                IEnumerator enumerator = this.GetEnumerator();
                 try
                 {
                     // Stack enumeration runs the handlers in reverse order of registration, newest
                     // first.
-                    while (enumerator1.MoveNext())
+                    while (enumerator.MoveNext())
                     {
-                        ((EventHandler)enumerator1.Current).Invoke(source, arguments);
+                        ((EventHandler)enumerator.Current).Invoke(source, arguments);
                     }
                 }
                 finally
                 {
-                    IDisposable disposable1 = enumerator1 as IDisposable;
-                    if (null != disposable1)
+                    IDisposable disposable = enumerator as IDisposable;
+                    if (null != disposable)
                     {
-                        disposable1.Dispose();
+                        disposable.Dispose();
                     }
                 }
             }
