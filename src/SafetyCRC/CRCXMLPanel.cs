@@ -276,7 +276,7 @@ namespace SafetyCRC
         /// </summary>
         private void CopyValueToClipboard(object sender, System.EventArgs e)
         {
-            Module1.PasteTextToClipboard(((Label)((Control)sender).Tag).Text);
+            ClipboardHelper.PasteTextToClipboard(((Label)((Control)sender).Tag).Text);
         }
 
         /// <summary>

@@ -2,7 +2,7 @@ namespace SafetyCRC
 {
     using System.Windows.Forms;
 
-    internal static class Module1
+    internal static class ClipboardHelper
     {
         public static void PasteTextToClipboard(string text)
         {
